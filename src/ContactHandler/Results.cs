@@ -29,8 +29,8 @@ namespace KarmaHelper.ContactHandler
         Emails[] _emails;
         public Emails[] emails { get { return _emails; } set { _emails = value; } }
 
-        PhoneNumbers[] _phonenNmbers;
-        public PhoneNumbers[] phone_numbers { get { return _phonenNmbers; } set { _phonenNmbers = value; } }
+        PhoneNumbers[] _phoneNumbers;
+        public PhoneNumbers[] phone_numbers { get { return _phoneNumbers; } set { _phoneNumbers = value; } }
 
         /// <summary>
         /// An empty or missing array leaves this null, so callers must check before indexing.
