@@ -7,13 +7,13 @@ namespace KarmaHelper.TaskHandler
     {
         string _id;
         string _content;
-        string _dueDate;
+        string _dueOnDate;
         /// <summary>
         /// Missing complete or has_reminder in the JSON leaves false, the bool default.
         /// </summary>
         bool _isflagCompleted;
         string _createdDate;
-        string _dueOnDate;
+        string _dueAtDate;
         bool _hasReminder;
         string _description;
 
@@ -33,8 +33,8 @@ namespace KarmaHelper.TaskHandler
         /// </summary>
         public string due_on
         {
-            get { return _dueDate; }
-            set { _dueDate = value; }
+            get { return _dueOnDate; }
+            set { _dueOnDate = value; }
         }
 
         public bool complete
@@ -51,8 +51,8 @@ namespace KarmaHelper.TaskHandler
 
         public string due_at
         {
-            get { return _dueOnDate; }
-            set { _dueOnDate = value; }
+            get { return _dueAtDate; }
+            set { _dueAtDate = value; }
         }
         public bool has_reminder
         {
