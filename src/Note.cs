@@ -15,7 +15,7 @@ namespace KarmaHelper
         string _cc;
         string _subject;
         string _date;
-        string[] _aUser;
+        string[] _userIds;
         string _parentID;
 
 
@@ -75,8 +75,8 @@ namespace KarmaHelper
         // user_ids[]
         public string[] user_ids
         {
-            get { return _aUser; }
-            set { _aUser = value; }
+            get { return _userIds; }
+            set { _userIds = value; }
         }
 
         /// <summary>
